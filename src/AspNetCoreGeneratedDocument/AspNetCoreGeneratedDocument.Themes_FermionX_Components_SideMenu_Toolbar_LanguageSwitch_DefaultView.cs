@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Themes_FermionX_Components_SideMenu_Toolbar_LanguageSwitch_Default), @"mvc.1.0.view", @"/Themes/FermionX/Components/SideMenu/Toolbar/LanguageSwitch/Default.cshtml")]
 
 namespace AspNetCoreGeneratedDocument
 {
@@ -16,9 +17,7 @@ namespace AspNetCoreGeneratedDocument
     using Ixtetor.Galralin;
     using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX;
     using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Bundling;
-    using Ixtetor.Galralin.Features;
     using Ixtetor.Galralin.Settings;
-    using Ixtetor.Galralin.Timing;
     using Ixtetor.Galralin.UI.Navigation;
 #line default
 #line hidden

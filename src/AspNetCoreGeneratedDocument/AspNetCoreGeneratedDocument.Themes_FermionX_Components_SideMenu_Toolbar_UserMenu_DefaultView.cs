@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Themes_FermionX_Components_SideMenu_Toolbar_UserMenu_Default), @"mvc.1.0.view", @"/Themes/FermionX/Components/SideMenu/Toolbar/UserMenu/Default.cshtml")]
 
 namespace AspNetCoreGeneratedDocument
 {
@@ -15,12 +16,10 @@ namespace AspNetCoreGeneratedDocument
     using Ixtetor.Galralin;
     using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX;
     using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Bundling;
-    using Ixtetor.Galralin.Features;
     using Ixtetor.Galralin.Localization.Resources.GalralinUi;
     using Ixtetor.Galralin.MultiTenancy;
     using Ixtetor.Galralin.Security.Claims;
     using Ixtetor.Galralin.Settings;
-    using Ixtetor.Galralin.Timing;
     using Ixtetor.Galralin.UI.Navigation;
     using Ixtetor.Galralin.Users;
 #line default

@@ -1,4 +1,3 @@
-using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Resources;
 using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX;
 using Ixtetor.Galralin.AspNetCore.Mvc;
 
