@@ -2,6 +2,7 @@ using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX;
 using Ixtetor.Galralin.Localization;
 using Ixtetor.Galralin.Modularity;
 using Ixtetor.Galralin.UI.Navigation;
+using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.RequestLocalization;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -9,6 +10,7 @@ builder.WebHost.UseStaticWebAssets();
 
 builder.Services.AddGalralinModule<GalralinAspNetCoreMvcUiFermionXThemeModule>();
 builder.Services.AddRazorPages();
+builder.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme).AddCookie();
 builder.Services.AddTransient<IMenuContributor, ExampleMenuContributor>();
 builder.Services.Configure<GalralinLocalizationOptions>(options =>
 {
@@ -22,8 +24,10 @@ var app = builder.Build();
 app.UseGalralinErrorPage();
 app.UseStaticFiles();
 app.UseRequestLocalization(await app.Services.GetRequiredService<IGalralinRequestLocalizationOptionsProvider>().GetLocalizationOptionsAsync());
+app.UseAuthentication();
 app.MapControllers();
 app.MapRazorPages();
+app.MapSignInStandIn();
 
 app.Run();
 
