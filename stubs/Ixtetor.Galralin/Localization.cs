@@ -2,7 +2,6 @@
 using System.Globalization;
 using Ixtetor.Galralin.Localization;
 using Microsoft.AspNetCore.Builder;
-using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Localization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Options;

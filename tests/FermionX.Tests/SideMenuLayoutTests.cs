@@ -2,6 +2,8 @@ using System.Net;
 using Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Components.Common.MainHeaderBranding;
 using Ixtetor.Galralin.Localization;
 using Ixtetor.Galralin.UI.Navigation;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace FermionX.Tests;
@@ -102,6 +104,19 @@ public class SideMenuLayoutTests
     }
 
     [Fact]
+    public async Task MenuItem_LocalUrlGetsThePathBase()
+    {
+        var client = ExampleApp.CreateClient(services => services
+            .AddTransient<IMenuContributor, ReportsMenuContributor>()
+            .AddTransient<IStartupFilter, PathBaseStartupFilter>());
+
+        var html = await client.GetStringAsync("/app/Users");
+
+        Assert.Contains("<a href=\"/app/Users\" class=\"lpx-menu-item-link lpx-menu-item selected \">", html);
+        Assert.Contains("<a href=\"/app/Sales\" class=\"lpx-menu-item-link lpx-menu-item  \">", html);
+    }
+
+    [Fact]
     public async Task LanguageSwitch_ListsBadgesAndEncodedReturnUrl_OnlyWithSeveralLanguages()
     {
         var html = await ExampleApp.CreateClient().GetStringAsync("/Users?page=2");
@@ -124,6 +139,15 @@ public class SideMenuLayoutTests
         return html.Substring(from, html.IndexOf(end, from, StringComparison.Ordinal) - from);
     }
 
+    private class PathBaseStartupFilter : IStartupFilter
+    {
+        public Action<IApplicationBuilder> Configure(Action<IApplicationBuilder> next) => app =>
+        {
+            app.UsePathBase("/app");
+            next(app);
+        };
+    }
+
     private class ReportsMenuContributor : IMenuContributor
     {
         public Task ConfigureMenuAsync(ApplicationMenu menu)
@@ -131,7 +155,7 @@ public class SideMenuLayoutTests
             if (menu.Name == StandardMenus.Main)
             {
                 var reports = new ApplicationMenuItem("Reports", "Reports");
-                reports.Items.Add(new ApplicationMenuItem("Reports.Sales", "Sales", "~/Sales"));
+                reports.Items.Add(new ApplicationMenuItem("Reports.Sales", "Sales", "/Sales"));
                 menu.Items.Add(reports);
                 menu.Items.Add(new ApplicationMenuItem("Brand", "Brand").UseComponent(typeof(MainHeaderBrandingViewComponent)));
             }
