@@ -86,9 +86,9 @@ namespace AspNetCoreGeneratedDocument
         var pairs = Model.Languages.Select(l =>
             {
                 if (seen.Add(l.TwoLetterISOLanguageName))
-                    return (language: l, badge: l.TwoLetterISOLanguageName.ToUpper());
+                    return (language: l, badge: l.TwoLetterISOLanguageName.ToUpperInvariant());
 
-                return (language: l, badge: l.CultureName.ToUpper());
+                return (language: l, badge: l.CultureName.ToUpperInvariant());
             })
             .ToList();
 

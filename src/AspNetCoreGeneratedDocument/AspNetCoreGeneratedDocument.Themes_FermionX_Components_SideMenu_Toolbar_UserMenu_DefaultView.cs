@@ -144,10 +144,10 @@ WriteAttributeValue("", 797, CurrentUser.UserName, 797, 21, false);
                   // Absent, empty or whitespace-only values add nothing.
                   if (!returnUrl.ToString().IsNullOrWhiteSpace())
                   {
-                    // Appending with '?' requires url to have no query string yet. For example,
-                    // returnUrl "/books?page=2" gives
+                    // Appended with '&' when url already has a query string, else with '?'. For
+                    // example, returnUrl "/books?page=2" gives
                     // "/Account/Manage?returnUrl=%2Fbooks%3Fpage%3D2".
-                    url += "?returnUrl=" + WebUtility.UrlEncode(returnUrl);
+                    url += (url.Contains('?') ? "&" : "?") + "returnUrl=" + WebUtility.UrlEncode(returnUrl);
                   }
                 }
               }

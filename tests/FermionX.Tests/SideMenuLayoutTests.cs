@@ -32,13 +32,16 @@ public class SideMenuLayoutTests
     [Fact]
     public async Task LanguageSwitch_SwitchesTheCultureAndComesBack()
     {
-        var client = ExampleApp.CreateClient();
+        var client = ExampleApp.CreateClient(services => services.Configure<GalralinLocalizationOptions>(options => options.Languages.Add(new LanguageInfo("it", "it", "Italiano"))));
         Assert.Contains("<span class=\"lpx-current-language\">English</span>", await client.GetStringAsync("/Users"));
 
         var response = await client.GetAsync("/Galralin/Languages/Switch?culture=tr&uiCulture=tr&returnUrl=%2FUsers");
 
         Assert.Equal("/Users", response.RequestMessage!.RequestUri!.AbsolutePath);
-        Assert.Contains("<span class=\"lpx-current-language\">T&#xFC;rk&#xE7;e</span>", await response.Content.ReadAsStringAsync());
+        var html = await response.Content.ReadAsStringAsync();
+        Assert.Contains("<span class=\"lpx-current-language\">T&#xFC;rk&#xE7;e</span>", html);
+        // Badges do not follow the current culture's casing rules.
+        Assert.Contains("data-lpx-setting=\"IT\"", html);
     }
 
     [Fact]

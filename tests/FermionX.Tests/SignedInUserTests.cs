@@ -1,4 +1,5 @@
 using System.Net;
+using Ixtetor.Galralin.UI.Navigation;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -40,6 +41,11 @@ public class SignedInUserTests
         Assert.Contains("href=\"/Account/Manage?returnUrl=%2FUsers\"", html);
         Assert.Contains("href=\"/Account/SecurityLogs?returnUrl=%2FUsers\"", html);
         Assert.Contains("href=\"/Account/Logout\"", html);
+
+        client = ExampleApp.CreateClient(services => services.AddTransient<IMenuContributor, ManageTabMenuContributor>());
+        await client.GetAsync(Alice);
+
+        Assert.Contains("href=\"/Account/Manage?tab=profile&amp;returnUrl=%2FUsers\"", await client.GetStringAsync("/?returnUrl=/Users"));
     }
 
     [Fact]
@@ -86,6 +92,19 @@ public class SignedInUserTests
         Assert.Contains("<h1 class=\"lpx-error-code\">500</h1>", html);
         Assert.Contains("<p class=\"lpx-error-details\">The failing page failed.</p>", html);
         Assert.Contains("lpx-side-menu-layout", html);
+    }
+
+    private class ManageTabMenuContributor : IMenuContributor
+    {
+        public Task ConfigureMenuAsync(ApplicationMenu menu)
+        {
+            if (menu.Name == StandardMenus.User)
+            {
+                menu.Items.Single(item => item.Name == "Account.Manage").Url = "~/Account/Manage?tab=profile";
+            }
+
+            return Task.CompletedTask;
+        }
     }
 
     private class FailingPathStartupFilter : IStartupFilter
