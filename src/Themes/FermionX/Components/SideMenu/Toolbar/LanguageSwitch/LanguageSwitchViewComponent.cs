@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -53,15 +54,14 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Comp
         {
             var languages = await LanguageProvider.GetLanguagesAsync();
 
-            var currentLanguage = languages.FindByCulture(System.Globalization.CultureInfo.CurrentCulture.Name, System.Globalization.CultureInfo.CurrentUICulture.Name);
+            var currentLanguage = languages.FindByCulture(CultureInfo.CurrentCulture.Name, CultureInfo.CurrentUICulture.Name);
 
             if (currentLanguage == null)
             {
                 // Resolved from the request's services, so this branch needs an active
                 // HttpContext.
                 var requestLocalizationOptionsProvider = HttpContextAccessor.HttpContext.RequestServices.GetRequiredService<IGalralinRequestLocalizationOptionsProvider>();
-                var optionsAsync = await requestLocalizationOptionsProvider.GetLocalizationOptionsAsync();
-                var options = optionsAsync;
+                var options = await requestLocalizationOptionsProvider.GetLocalizationOptionsAsync();
                 if (options?.DefaultRequestCulture != null)
                 {
                     // The display name is taken from the UI culture, not the formatting culture.
@@ -73,9 +73,9 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Comp
                 else
                 {
                     currentLanguage = new LanguageInfo(
-                        System.Globalization.CultureInfo.CurrentCulture.Name,
-                        System.Globalization.CultureInfo.CurrentUICulture.Name,
-                        System.Globalization.CultureInfo.CurrentUICulture.DisplayName);
+                        CultureInfo.CurrentCulture.Name,
+                        CultureInfo.CurrentUICulture.Name,
+                        CultureInfo.CurrentUICulture.DisplayName);
                 }
             }
 
