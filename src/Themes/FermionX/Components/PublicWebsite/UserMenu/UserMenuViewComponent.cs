@@ -19,7 +19,7 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Comp
         public virtual async Task<IViewComponentResult> InvokeAsync()
         {
             // Reads the same "User" menu as the top-menu variant. Only the view differs.
-            var menu = await MenuManager.GetAsync("User");
+            var menu = await MenuManager.GetAsync(StandardMenus.User);
 
             return View("~/Themes/FermionX/Components/PublicWebsite/UserMenu/Default.cshtml", menu);
         }

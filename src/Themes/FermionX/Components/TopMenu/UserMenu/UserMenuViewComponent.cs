@@ -20,7 +20,7 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Comp
         public virtual async Task<IViewComponentResult> InvokeAsync()
         {
             // Reads the menu named "User" and renders it with the top-menu view.
-            var menu = await MenuManager.GetAsync("User");
+            var menu = await MenuManager.GetAsync(StandardMenus.User);
             
             return View("~/Themes/FermionX/Components/TopMenu/UserMenu/Default.cshtml", menu);
         }
