@@ -92,7 +92,7 @@ namespace AspNetCoreGeneratedDocument
             })
             .ToList();
 
-         foreach (var language in pairs)
+         foreach (var pair in pairs)
         {
 
 #line default
@@ -103,13 +103,13 @@ namespace AspNetCoreGeneratedDocument
             __tagHelperExecutionContext = __tagHelperScopeManager.Begin("a", global::Microsoft.AspNetCore.Razor.TagHelpers.TagMode.StartTagAndEndTag, "4bf333957c46ffae424d070a0363051166d3fccc1ca83cac1673e951d5be6f607664", async() => {
                 WriteLiteral("\n            <span class=\"lpx-menu-item-text hidden-in-hover-trigger\">");
 #line 33 "C:\Projects\Galralin.Minimal_TestApp_99\galralin-lpx-repo\Galralin.SolroLix.AspNetCore.Mvc.UI.Theme.FermionX\Themes\FermionX\Components\SideMenu\Toolbar\LanguageSwitch\Default.cshtml"
-                                                                Write(language.language.DisplayName);
+                                                                Write(pair.language.DisplayName);
 
 #line default
 #line hidden
                 WriteLiteral(" / ");
 #line 33 "C:\Projects\Galralin.Minimal_TestApp_99\galralin-lpx-repo\Galralin.SolroLix.AspNetCore.Mvc.UI.Theme.FermionX\Themes\FermionX\Components\SideMenu\Toolbar\LanguageSwitch\Default.cshtml"
-                                                                                          Write(language.badge);
+                                                                                          Write(pair.badge);
 
 #line default
 #line hidden
@@ -125,13 +125,13 @@ namespace AspNetCoreGeneratedDocument
 #line 32 "C:\Projects\Galralin.Minimal_TestApp_99\galralin-lpx-repo\Galralin.SolroLix.AspNetCore.Mvc.UI.Theme.FermionX\Themes\FermionX\Components\SideMenu\Toolbar\LanguageSwitch\Default.cshtml"
 // Culture names are written attribute-encoded only. returnUrl was already URL-encoded above, so it
 // is not encoded a second time.
-AddHtmlAttributeValue("", 1420, language.language.CultureName, 1420, 30, false);
+AddHtmlAttributeValue("", 1420, pair.language.CultureName, 1420, 30, false);
 
 #line default
 #line hidden
             AddHtmlAttributeValue("", 1450, "&uiCulture=", 1450, 11, true);
 #line 32 "C:\Projects\Galralin.Minimal_TestApp_99\galralin-lpx-repo\Galralin.SolroLix.AspNetCore.Mvc.UI.Theme.FermionX\Themes\FermionX\Components\SideMenu\Toolbar\LanguageSwitch\Default.cshtml"
-AddHtmlAttributeValue("", 1461, language.language.UiCultureName, 1461, 32, false);
+AddHtmlAttributeValue("", 1461, pair.language.UiCultureName, 1461, 32, false);
 
 #line default
 #line hidden
@@ -146,7 +146,7 @@ AddHtmlAttributeValue("", 1504, returnUrl, 1504, 10, false);
 #line 32 "C:\Projects\Galralin.Minimal_TestApp_99\galralin-lpx-repo\Galralin.SolroLix.AspNetCore.Mvc.UI.Theme.FermionX\Themes\FermionX\Components\SideMenu\Toolbar\LanguageSwitch\Default.cshtml"
 // Write HTML-encodes the badge into the buffer, and Html.Raw then keeps it from being encoded
 // again.
-Write(language.badge);
+Write(pair.badge);
 
 #line default
 #line hidden
