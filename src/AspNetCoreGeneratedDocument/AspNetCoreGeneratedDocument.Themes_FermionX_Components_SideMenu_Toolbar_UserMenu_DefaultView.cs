@@ -38,7 +38,7 @@ namespace AspNetCoreGeneratedDocument
  if (CurrentUser.Id.HasValue)
 {
     // Read only after the HasValue check above, and used to build the profile picture URL.
-    var strUserId = CurrentUser.GetId();
+    var userId = CurrentUser.GetId();
 
 #line default
 #line hidden
@@ -47,7 +47,7 @@ namespace AspNetCoreGeneratedDocument
 #line 42 "C:\Projects\Galralin.Minimal_TestApp_99\galralin-lpx-repo\Galralin.SolroLix.AspNetCore.Mvc.UI.Theme.FermionX\Themes\FermionX\Components\SideMenu\Toolbar\UserMenu\Default.cshtml"
 // "~/" is resolved against the path base, so the avatar request follows the application's base
 // path.
-WriteAttributeValue("", 717, Url.Content($"~/api/account/profile-picture-file/{strUserId}"), 717, 73, false);
+WriteAttributeValue("", 717, Url.Content($"~/api/account/profile-picture-file/{userId}"), 717, 73, false);
 
 #line default
 #line hidden
