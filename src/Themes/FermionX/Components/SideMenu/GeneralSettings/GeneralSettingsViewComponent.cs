@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Microsoft.AspNetCore.Mvc;
 
 namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Components.SideMenu.GeneralSettings
 {
@@ -14,7 +15,7 @@ namespace Ixtetor.Galralin.AspNetCore.Mvc.UI.Theme.FermionX.Themes.FermionX.Comp
             ThemeLanguageInfoProvider = themeLanguageInfoProvider;
         }
 
-        public virtual async Task<Microsoft.AspNetCore.Mvc.IViewComponentResult> InvokeAsync()
+        public virtual async Task<IViewComponentResult> InvokeAsync()
         {
             var model = await ThemeLanguageInfoProvider.GetLanguageSwitchViewComponentModel();
 
